@@ -1,6 +1,5 @@
 using System;
 using Csla;
-using Csla.Data;
 
 namespace FASTER.MotorPool.Common
 {

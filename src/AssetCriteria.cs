@@ -1,6 +1,5 @@
 using System;
 using Csla;
-using Csla.Serialization;
 using System.Data.SqlTypes;
 using Csla.Security;
 

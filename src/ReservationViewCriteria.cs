@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using Csla;
-using Csla.Serialization;
 
 namespace FASTER.MotorPool.Common
 {

@@ -1,0 +1,199 @@
+// Replacement for CSLA .NET's registered properties, criteria objects and application context,
+// written for this library: only the members it calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using System.Security.Principal;
+using Csla.Core;
+
+namespace Csla.Core
+{
+    /// <summary>A property registered on a business or criteria object.</summary>
+    public interface IPropertyInfo
+    {
+        string Name { get; }
+
+        string FriendlyName { get; }
+    }
+
+    /// <summary>A list that travels through the data portal.</summary>
+    [Serializable]
+    public class MobileList<T> : List<T>
+    {
+    }
+
+    /// <summary>
+    /// An object whose values are kept by registered property: reads, loads and change notice.
+    /// </summary>
+    [Serializable]
+    public abstract class ManagedObjectBase<T> : INotifyPropertyChanged
+    {
+        private FieldDataManager fieldManager;
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected FieldDataManager FieldManager => fieldManager ?? (fieldManager = new FieldDataManager(GetType()));
+
+        protected static PropertyInfo<P> RegisterProperty<P>(Expression<Func<T, object>> propertyLambda)
+        {
+            return FieldDataManager.Register<P>(typeof(T), propertyLambda.Body);
+        }
+
+        protected static PropertyInfo<P> RegisterProperty<TOwner, P>(Expression<Func<TOwner, object>> propertyLambda)
+        {
+            return FieldDataManager.Register<P>(typeof(TOwner), propertyLambda.Body);
+        }
+
+        protected P ReadProperty<P>(PropertyInfo<P> propertyInfo)
+        {
+            return FieldManager.GetValue(propertyInfo) is P value ? value : default(P);
+        }
+
+        protected void LoadProperty<P>(PropertyInfo<P> propertyInfo, P newValue)
+        {
+            FieldManager.SetValue(propertyInfo, newValue);
+        }
+
+        protected void LoadProperty(IPropertyInfo propertyInfo, object newValue)
+        {
+            FieldManager.SetValue(propertyInfo, newValue);
+        }
+
+        protected virtual void OnPropertyChanged(IPropertyInfo propertyInfo)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyInfo.Name));
+        }
+    }
+}
+
+namespace Csla
+{
+    /// <summary>A registered property whose value is of type T.</summary>
+    [Serializable]
+    public class PropertyInfo<T> : IPropertyInfo
+    {
+        public PropertyInfo(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public string FriendlyName => Name;
+
+        public override string ToString() => Name;
+    }
+
+    /// <summary>
+    /// The field values of one object, with the properties registered for its type and its base
+    /// types in the order they were registered.
+    /// </summary>
+    [Serializable]
+    public class FieldDataManager
+    {
+        private static readonly Dictionary<Type, List<IPropertyInfo>> registered = new Dictionary<Type, List<IPropertyInfo>>();
+
+        private readonly Type ownerType;
+        private readonly Dictionary<IPropertyInfo, object> values = new Dictionary<IPropertyInfo, object>();
+
+        public FieldDataManager(Type ownerType)
+        {
+            this.ownerType = ownerType;
+        }
+
+        internal static PropertyInfo<P> Register<P>(Type owner, Expression body)
+        {
+            var member = (body as UnaryExpression)?.Operand as MemberExpression ?? (MemberExpression)body;
+            var propertyInfo = new PropertyInfo<P>(member.Member.Name);
+            lock (registered)
+            {
+                if (!registered.TryGetValue(owner, out var list))
+                {
+                    registered[owner] = list = new List<IPropertyInfo>();
+                }
+
+                list.Add(propertyInfo);
+            }
+
+            return propertyInfo;
+        }
+
+        /// <summary>The properties of this object's type, base types first.</summary>
+        public List<IPropertyInfo> GetRegisteredProperties()
+        {
+            var types = new List<Type>();
+            for (var type = ownerType; type != null; type = type.BaseType)
+            {
+                RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+                types.Insert(0, type);
+            }
+
+            var result = new List<IPropertyInfo>();
+            lock (registered)
+            {
+                foreach (var type in types)
+                {
+                    if (registered.TryGetValue(type, out var list))
+                    {
+                        result.AddRange(list);
+                    }
+                }
+            }
+
+            return result;
+        }
+
+        public object GetValue(IPropertyInfo propertyInfo)
+        {
+            return values.TryGetValue(propertyInfo, out var value) ? value : null;
+        }
+
+        public void SetValue(IPropertyInfo propertyInfo, object value)
+        {
+            values[propertyInfo] = value;
+        }
+    }
+
+    /// <summary>Values that a criteria object carries to the data portal.</summary>
+    [Serializable]
+    public abstract class CriteriaBase<T> : ManagedObjectBase<T>
+    {
+    }
+
+    /// <summary>The signed-in user and the values the client passes along, for the process.</summary>
+    public static class ApplicationContext
+    {
+        public static IPrincipal User { get; set; }
+
+        public static Hashtable ClientContext { get; } = Hashtable.Synchronized(new Hashtable());
+    }
+
+    /// <summary>The outcome of a data portal call.</summary>
+    public class DataPortalResult<T> : EventArgs
+    {
+        public DataPortalResult(T returnObject, Exception error)
+        {
+            Object = returnObject;
+            Error = error;
+        }
+
+        public T Object { get; }
+
+        public Exception Error { get; }
+    }
+
+    /// <summary>Fetches business objects.</summary>
+    public class DataPortal<T>
+    {
+        public event EventHandler<DataPortalResult<T>> FetchCompleted;
+
+        public void BeginFetch(object criteria)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
