@@ -8,6 +8,7 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using Csla.Core;
+using Csla.Rules;
 
 namespace Csla.Core
 {
@@ -17,6 +18,9 @@ namespace Csla.Core
         string Name { get; }
 
         string FriendlyName { get; }
+
+        /// <summary>The value the property has until one is loaded.</summary>
+        object DefaultValue { get; }
     }
 
     /// <summary>A list that travels through the data portal.</summary>
@@ -85,6 +89,8 @@ namespace Csla
 
         public string FriendlyName => Name;
 
+        public object DefaultValue => default(T);
+
         public override string ToString() => Name;
     }
 
@@ -149,7 +155,7 @@ namespace Csla
 
         public object GetValue(IPropertyInfo propertyInfo)
         {
-            return values.TryGetValue(propertyInfo, out var value) ? value : null;
+            return values.TryGetValue(propertyInfo, out var value) ? value : propertyInfo.DefaultValue;
         }
 
         public void SetValue(IPropertyInfo propertyInfo, object value)
@@ -162,6 +168,28 @@ namespace Csla
     [Serializable]
     public abstract class CriteriaBase<T> : ManagedObjectBase<T>
     {
+    }
+
+    /// <summary>
+    /// A business object: registered properties checked by the rules that AddBusinessRules adds
+    /// when the object is created.
+    /// </summary>
+    [Serializable]
+    public abstract class BusinessBase<T> : ManagedObjectBase<T>
+    {
+        protected BusinessBase()
+        {
+            BusinessRules = new BusinessRules(FieldManager);
+            AddBusinessRules();
+        }
+
+        public BrokenRulesCollection BrokenRulesCollection => BusinessRules.BrokenRules;
+
+        protected BusinessRules BusinessRules { get; }
+
+        protected virtual void AddBusinessRules()
+        {
+        }
     }
 
     /// <summary>The signed-in user and the values the client passes along, for the process.</summary>

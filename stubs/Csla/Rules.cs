@@ -1,6 +1,7 @@
 // Replacement for CSLA .NET's business rules, written for this library: only the members it calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Csla.Core;
 
 namespace Csla.Rules
@@ -64,6 +65,101 @@ namespace Csla.Rules
 
         protected virtual void Execute(IRuleContext context)
         {
+        }
+
+        internal void Run(IRuleContext context) => Execute(context);
+    }
+}
+
+namespace Csla.Rules
+{
+    /// <summary>A rule that a property's value breaks, with the rule's message.</summary>
+    [Serializable]
+    public class BrokenRule
+    {
+        public BrokenRule(string property, string description)
+        {
+            Property = property;
+            Description = description;
+        }
+
+        public string Property { get; }
+
+        public string Description { get; }
+
+        public override string ToString() => Property + ": " + Description;
+    }
+
+    /// <summary>The rules that an object's values break.</summary>
+    [Serializable]
+    public class BrokenRulesCollection : List<BrokenRule>
+    {
+    }
+
+    /// <summary>The rules of one business object, and the rules its values break.</summary>
+    [Serializable]
+    public class BusinessRules
+    {
+        private readonly FieldDataManager fieldManager;
+        private readonly List<BusinessRule> rules = new List<BusinessRule>();
+
+        public BusinessRules(FieldDataManager fieldManager)
+        {
+            this.fieldManager = fieldManager;
+        }
+
+        public BrokenRulesCollection BrokenRules { get; } = new BrokenRulesCollection();
+
+        public void AddRule(BusinessRule rule)
+        {
+            rules.Add(rule);
+        }
+
+        /// <summary>
+        /// Runs every rule in Priority order (in the order added for equal priorities), loading
+        /// each rule's out values into the object before the next rule runs.
+        /// </summary>
+        public void CheckRules()
+        {
+            BrokenRules.Clear();
+            foreach (var rule in rules.OrderBy(rule => rule.Priority))
+            {
+                var outValues = new Dictionary<IPropertyInfo, object>();
+                rule.Run(new RuleContext(fieldManager, rule, BrokenRules, outValues));
+                foreach (var outValue in outValues)
+                {
+                    fieldManager.SetValue(outValue.Key, outValue.Value);
+                }
+            }
+        }
+
+        private class RuleContext : IRuleContext
+        {
+            private readonly FieldDataManager fieldManager;
+            private readonly BusinessRule rule;
+            private readonly BrokenRulesCollection brokenRules;
+            private readonly Dictionary<IPropertyInfo, object> outValues;
+
+            public RuleContext(FieldDataManager fieldManager, BusinessRule rule, BrokenRulesCollection brokenRules, Dictionary<IPropertyInfo, object> outValues)
+            {
+                this.fieldManager = fieldManager;
+                this.rule = rule;
+                this.brokenRules = brokenRules;
+                this.outValues = outValues;
+                InputPropertyValues = rule.InputProperties.Distinct().ToDictionary(property => property, fieldManager.GetValue);
+            }
+
+            public Dictionary<IPropertyInfo, object> InputPropertyValues { get; }
+
+            public void AddErrorResult(string description) => AddErrorResult(rule.PrimaryProperty, description);
+
+            public void AddErrorResult(IPropertyInfo property, string description) =>
+                brokenRules.Add(new BrokenRule(property.Name, description));
+
+            public void AddOutValue(IPropertyInfo property, object value) => outValues[property] = value;
+
+            public void ExecuteRule(BusinessRule innerRule) =>
+                innerRule.Run(new RuleContext(fieldManager, innerRule, brokenRules, outValues));
         }
     }
 }
