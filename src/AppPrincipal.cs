@@ -24,7 +24,6 @@ namespace FASTER.MotorPool.Common
             {
                 DataPortal<AppIdentity> dp = new DataPortal<AppIdentity>();
 
-                dp.BeginFetch(new UsernameCriteria(userName, password));
                 dp.FetchCompleted += (appIdentitySender, appIdentityEventArgs) =>
                 {
                     if (appIdentityEventArgs.Error == null)
@@ -38,6 +37,7 @@ namespace FASTER.MotorPool.Common
 
                     callBack.Invoke(null,EventArgs.Empty);
                 };
+                dp.BeginFetch(new UsernameCriteria(userName, password));
             }
             catch (Exception ex)
             {
@@ -51,7 +51,6 @@ namespace FASTER.MotorPool.Common
             {
                 DataPortal<AppIdentity> dp = new DataPortal<AppIdentity>();
 
-                dp.BeginFetch(new AdfsAndAuth0UserCriteria(userName, userId));
                 dp.FetchCompleted += (appIdentitySender, appIdentityEventArgs) =>
                 {
                     if (appIdentityEventArgs.Error == null)
@@ -64,6 +63,7 @@ namespace FASTER.MotorPool.Common
                     }
                     callBack.Invoke(null, EventArgs.Empty);
                 };
+                dp.BeginFetch(new AdfsAndAuth0UserCriteria(userName, userId));
             }
             catch (Exception ex)
             {

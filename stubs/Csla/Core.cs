@@ -5,8 +5,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
+using System.Threading;
 using Csla.Core;
 using Csla.Rules;
 
@@ -214,14 +216,56 @@ namespace Csla
         public Exception Error { get; }
     }
 
-    /// <summary>Fetches business objects.</summary>
+    /// <summary>Fetches business objects through their DataPortal_Fetch methods.</summary>
     public class DataPortal<T>
     {
         public event EventHandler<DataPortalResult<T>> FetchCompleted;
 
+        /// <summary>
+        /// Creates a T in the background, calls the DataPortal_Fetch whose parameter type fits the
+        /// criteria best, then raises FetchCompleted with the object or the error.
+        /// </summary>
         public void BeginFetch(object criteria)
         {
-            throw new NotImplementedException();
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                T result = default(T);
+                Exception error = null;
+                try
+                {
+                    result = (T)Activator.CreateInstance(typeof(T), true);
+                    FindFetch(criteria.GetType()).Invoke(result, new[] { criteria });
+                }
+                catch (TargetInvocationException ex)
+                {
+                    error = ex.InnerException;
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+
+                FetchCompleted?.Invoke(this, new DataPortalResult<T>(error == null ? result : default(T), error));
+            });
+        }
+
+        private static MethodInfo FindFetch(Type criteriaType)
+        {
+            MethodInfo best = null;
+            for (var type = typeof(T); type != null && best == null; type = type.BaseType)
+            {
+                foreach (var method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var parameters = method.GetParameters();
+                    if (method.Name == "DataPortal_Fetch" && parameters.Length == 1 && parameters[0].ParameterType.IsAssignableFrom(criteriaType) &&
+                        (best == null || best.GetParameters()[0].ParameterType.IsAssignableFrom(parameters[0].ParameterType)))
+                    {
+                        best = method;
+                    }
+                }
+            }
+
+            return best ?? throw new MissingMethodException(typeof(T).FullName, "DataPortal_Fetch(" + criteriaType.FullName + ")");
         }
     }
 }
