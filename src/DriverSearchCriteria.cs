@@ -29,11 +29,7 @@ namespace FASTER.MotorPool.Common
         }
         
         public static readonly PropertyInfo<DateTime?> ReturnDateTimeProperty = RegisterProperty<DateTime?>(p => p.ReturnDateTime);
-        /// <summary>
-        /// This accessor reads and writes the field registered as ReturnDateTimeProperty, not
-        /// UtcReturnDateTimeProperty.
-        /// </summary>
-        public DateTime? UtcReturnDateTime
+        public DateTime? ReturnDateTime
         {
             get => ReadProperty(ReturnDateTimeProperty);
             set => LoadProperty(ReturnDateTimeProperty, value);
@@ -47,11 +43,7 @@ namespace FASTER.MotorPool.Common
         }
 
         public static readonly PropertyInfo<DateTime?> UtcReturnDateTimeProperty = RegisterProperty<DateTime?>(p => p.UtcReturnDateTime);
-        /// <summary>
-        /// This accessor reads and writes the field registered as UtcReturnDateTimeProperty, not
-        /// ReturnDateTimeProperty.
-        /// </summary>
-        public DateTime? ReturnDateTime
+        public DateTime? UtcReturnDateTime
         {
             get => ReadProperty(UtcReturnDateTimeProperty);
             set => LoadProperty(UtcReturnDateTimeProperty, value);
