@@ -1,17 +1,11 @@
 using System.Globalization;
-using System.Threading;
 using FASTER.MotorPool.Resource;
 using Xunit;
 
 namespace FASTER.MotorPool.Common.Tests.Rules
 {
-    public class ChargeRuleTests
+    public class ChargeRuleTests : EnUsCultureTests
     {
-        public ChargeRuleTests()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-        }
-
         [Fact]
         public void MeterReadingCompareRuleReportsMissingAndOutOfOrderReadings()
         {

@@ -1,20 +1,13 @@
 using System;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using FASTER.MotorPool.Resource;
 using Xunit;
 
 namespace FASTER.MotorPool.Common.Tests.Rules
 {
-    public class DateRuleTests
+    public class DateRuleTests : EnUsCultureTests
     {
         private static readonly DateTime Start = DateTime.Today.AddDays(10).AddHours(9);
-
-        public DateRuleTests()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-        }
 
         private static SearchWindow Window(DateTime? from, DateTime? to, DateTime? day = null) =>
             new SearchWindow { From = from, To = to, Day = day };

@@ -1,18 +1,11 @@
 using System;
-using System.Globalization;
-using System.Threading;
 using FASTER.MotorPool.Resource;
 using Xunit;
 
 namespace FASTER.MotorPool.Common.Tests.Rules
 {
-    public class DriverRuleTests
+    public class DriverRuleTests : EnUsCultureTests
     {
-        public DriverRuleTests()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-        }
-
         private static string Required(string name) => name + " " + StringResource.Required;
 
         [Fact]

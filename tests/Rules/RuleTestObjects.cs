@@ -1,10 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Csla;
 
 namespace FASTER.MotorPool.Common.Tests.Rules
 {
+    /// <summary>Tests whose messages format money and dates as en-US does.</summary>
+    public abstract class EnUsCultureTests
+    {
+        protected EnUsCultureTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        }
+    }
+
     /// <summary>What the tests need of a business object: to check its rules and read the results.</summary>
     public abstract class TestBusinessBase<T> : BusinessBase<T>
     {
