@@ -1,5 +1,5 @@
-// Replacement for CSLA .NET's registered properties, criteria objects and application context,
-// written for this library: only the members it calls.
+// Replacement for CSLA .NET's registered properties, criteria and business objects, data portal
+// and application context, written for this library: only the members it and its callers use.
 using System;
 using System.Collections;
 using System.Collections.Generic;
