@@ -21,8 +21,8 @@ namespace FASTER.MotorPool.Common
         public string AssetNumber
         {
             // The getter calls ToString on the stored value, so it returns a string rather than
-            // the raw stored object.
-            get { return ReadProperty(AssetNumberProperty).ToString(); }
+            // the raw stored object; null stays null.
+            get { return ReadProperty(AssetNumberProperty)?.ToString(); }
             set { LoadProperty(AssetNumberProperty, value); }
         }
 

@@ -66,13 +66,12 @@ namespace FASTER.MotorPool.Common
                     {
                         DateTime d1 = Convert.ToDateTime(endDate);
                         DateTime d2 = Convert.ToDateTime(startDate);
-                        // Only the Hour parts are compared, ignoring minutes and date; for example
-                        // 9:50 to 10:10 gives 10 - 9 = 1 and passes.
-                        if (d1 > d2 && d1.Hour - d2.Hour < 1)
+                        // The whole times are compared, so 9:50 to 10:10 is twenty minutes and fails.
+                        if (d1 > d2 && (d1 - d2).TotalHours < 1)
                         {
                             context.AddErrorResult(this.MinDurationMessage);
                         }
-                        else if (d1.Hour <= d2.Hour)
+                        else if (d1 <= d2)
                         {
                             context.AddErrorResult(this.GreaterStartTimeMessage);
                         }

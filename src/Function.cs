@@ -36,7 +36,7 @@ namespace FASTER.MotorPool.Common
                 if (!object.Equals(null, rowStamp))
                 {
                     if (BitConverter.IsLittleEndian)
-                        Array.Reverse(rowStamp);
+                        rowStamp = rowStamp.Reverse().ToArray();
 
                     outbyte = BitConverter.ToInt32(rowStamp, 0);
                 }
@@ -436,7 +436,7 @@ namespace FASTER.MotorPool.Common
         {
             string host = string.Empty;
 
-            if (HttpContext.Current.Request != null)
+            if (HttpContext.Current?.Request != null)
             {
                 host = HttpContext.Current.Request.Url.IsDefaultPort ? HttpContext.Current.Request.Url.Host : HttpContext.Current.Request.Url.Authority;
                 host = string.Format("{0}://{1}", HttpContext.Current.Request.Url.Scheme, host);

@@ -31,14 +31,13 @@ namespace FASTER.MotorPool.Common
         /// </summary>
         public int? AssetId
         {
-            // The public property is int?, while AssetIDProperty is registered as
-            // PropertyInfo<int>.
+            // A null AssetId stays distinct from zero.
             get { return ReadProperty(AssetIDProperty); }
             set { LoadProperty(AssetIDProperty, value); }
         }
 
-        public static readonly PropertyInfo<int> AssetIDProperty =
-          RegisterProperty<int>(p => p.AssetId);
+        public static readonly PropertyInfo<int?> AssetIDProperty =
+          RegisterProperty<int?>(p => p.AssetId);
 
         /// <summary>
         /// HierarchyHighestPm is stored as a string. It is null when not set.

@@ -38,9 +38,9 @@ namespace FASTER.MotorPool.Common
             {
                 var value = (string)context.InputPropertyValues[this.PrimaryProperty];
                 // The value must have some content beyond mask characters and be at least 13
-                // characters; the first 13 with mask characters removed must hold at least 10
-                // characters, otherwise it fails.
-                if (!string.IsNullOrEmpty(value) && value.Replace("_", string.Empty).Replace("(", string.Empty).Replace(")", string.Empty).Replace("-", string.Empty).Replace("Ext", string.Empty).Replace(" ", string.Empty).Length > 0 && value.Length >= 13 && value.Substring(0, 13).Replace("_", string.Empty).Replace("(", string.Empty).Replace(")", string.Empty).Replace("-", string.Empty).Length < 10)
+                // characters; the first 14 (13 without the space after the area code) with mask
+                // characters and spaces removed must hold at least 10 digits, otherwise it fails.
+                if (!string.IsNullOrEmpty(value) && value.Replace("_", string.Empty).Replace("(", string.Empty).Replace(")", string.Empty).Replace("-", string.Empty).Replace("Ext", string.Empty).Replace(" ", string.Empty).Length > 0 && value.Length >= 13 && value.Substring(0, Math.Min(value.Length, 14)).Replace("_", string.Empty).Replace("(", string.Empty).Replace(")", string.Empty).Replace("-", string.Empty).Replace(" ", string.Empty).Length < 10)
                 {
                     // 10 is the minimum shown in the message and matches the count checked above.
                     context.AddErrorResult(string.Format(StringResource.MinLengthMessage, this.DisplayMessage, 10));

@@ -20,8 +20,8 @@ namespace FASTER.MotorPool.Common
 
         public string Pm
         {
-            // The getter calls ToString on the stored value before returning it.
-            get { return ReadProperty(PmProperty).ToString(); }
+            // The getter calls ToString on the stored value before returning it; null stays null.
+            get { return ReadProperty(PmProperty)?.ToString(); }
             set { LoadProperty(PmProperty, value); }
         }
 

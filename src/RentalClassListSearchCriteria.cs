@@ -41,7 +41,7 @@ namespace FASTER.MotorPool.Common
             set { LoadProperty(UserIDProperty, value); }
         }
 
-        public static readonly PropertyInfo<int> ClassIDProperty = RegisterProperty<RentalClassListSearchCriteria, int>(p => p.ClassID);
+        public static readonly PropertyInfo<int?> ClassIDProperty = RegisterProperty<RentalClassListSearchCriteria, int?>(p => p.ClassID);
         public int? ClassID
         {
             get { return ReadProperty(ClassIDProperty); }

@@ -115,6 +115,12 @@ namespace FASTER.MotorPool.Common
                             }
                         }
                     }
+
+                    // An async rule reports that it is done, so the object is no longer busy.
+                    if (this.IsAsync)
+                    {
+                        context.Complete();
+                    }
                 }
             }
             catch (Exception exception)

@@ -134,7 +134,7 @@ namespace FASTER.MotorPool.Common
                 innerException = innerException.InnerException;
             }
 
-            foreach (string stackTraceLine in ex.StackTrace.Split(stackTraceLines, StringSplitOptions.None))
+            foreach (string stackTraceLine in (ex.StackTrace ?? string.Empty).Split(stackTraceLines, StringSplitOptions.None))
             {
                 logger.SendWarning("Stack Trace[{0}]: {1}", stackTraceLevel++, stackTraceLine);
             }

@@ -41,20 +41,19 @@ namespace FASTER.MotorPool.Common
         {
             try
             {
-                // A null property value throws at Length or Trim below; the exception is logged
-                // and rethrown.
+                // A null property value is kept, and reports nothing.
                 string value = (string)context.InputPropertyValues[PrimaryProperty];
                 if (string.IsNullOrEmpty(DisplayMessage))
                 {
                     // The trimmed value is written back as an out value, so "  abc " becomes "abc"
                     // with no error raised.
-                    context.AddOutValue(PrimaryProperty, value.Trim());
+                    context.AddOutValue(PrimaryProperty, value?.Trim());
                 }
                 else
                 {
                     // A length difference means leading or trailing whitespace: " ab" has length 3
                     // and trims to length 2.
-                    if (value.Length != value.Trim().Length)
+                    if (value != null && value.Length != value.Trim().Length)
                     {
                         context.AddErrorResult(InputProperties[0], DisplayMessage);
                     }

@@ -51,6 +51,15 @@ namespace FASTER.MotorPool.Common.Tests
         }
 
         [Fact]
+        public void AValueSetToNullReadsBackAsNull()
+        {
+            Assert.Null(new AssetInfoCriteria { AssetNumber = null }.AssetNumber);
+            Assert.Null(new PmDateCycleInfoCriteria { Pm = null }.Pm);
+            Assert.Null(new HierarchicalAssetPmTypeCriteria { AssetId = null }.AssetId);
+            Assert.Null(new RentalClassListSearchCriteria { ClassID = null }.ClassID);
+        }
+
+        [Fact]
         public void NotifyingSettersRaisePropertyChangedWithTheirNames()
         {
             var calendar = new CalendarReservationCriteria();

@@ -27,7 +27,9 @@ namespace FASTER.MotorPool.Common.Tests
         [Fact]
         public void RowStampToInt32ReadsBigEndianBytes()
         {
-            Assert.Equal(0x01020304, Function.RowStampToInt32(new byte[] { 1, 2, 3, 4 }));
+            var rowStamp = new byte[] { 1, 2, 3, 4 };
+            Assert.Equal(0x01020304, Function.RowStampToInt32(rowStamp));
+            Assert.Equal(0x01020304, Function.RowStampToInt32(rowStamp));
             Assert.Equal(0, Function.RowStampToInt32(null));
         }
 
@@ -161,7 +163,9 @@ namespace FASTER.MotorPool.Common.Tests
                 Directory.Delete(root, true);
             }
 
-            Assert.Equal("MotorPoolApi", Function.GetWebAppRootForWebApi(string.Empty));
+            // Outside a request, as from a background task: the application names alone.
+            Function.GetWebAppRoot(true, out var webApiOutside, out var portalOutside);
+            Assert.Equal(new[] { "MotorPoolApi", "OperationPortal" }, new[] { webApiOutside, portalOutside });
         }
     }
 }

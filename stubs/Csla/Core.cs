@@ -187,6 +187,8 @@ namespace Csla
 
         public BrokenRulesCollection BrokenRulesCollection => BusinessRules.BrokenRules;
 
+        public bool IsBusy => BusinessRules.RunningAsyncRules;
+
         protected BusinessRules BusinessRules { get; }
 
         protected virtual void AddBusinessRules()

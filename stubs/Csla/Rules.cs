@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Csla.Core;
 
 namespace Csla.Rules
@@ -18,6 +19,8 @@ namespace Csla.Rules
         void AddOutValue(IPropertyInfo property, object value);
 
         void ExecuteRule(BusinessRule rule);
+
+        void Complete();
     }
 
     /// <summary>Names a rule by its type, its property and its settings.</summary>
@@ -102,6 +105,7 @@ namespace Csla.Rules
     {
         private readonly FieldDataManager fieldManager;
         private readonly List<BusinessRule> rules = new List<BusinessRule>();
+        private int runningAsyncRules;
 
         public BusinessRules(FieldDataManager fieldManager)
         {
@@ -109,6 +113,9 @@ namespace Csla.Rules
         }
 
         public BrokenRulesCollection BrokenRules { get; } = new BrokenRulesCollection();
+
+        /// <summary>Whether an async rule has run and not yet called Complete on its context.</summary>
+        public bool RunningAsyncRules => runningAsyncRules > 0;
 
         public void AddRule(BusinessRule rule)
         {
@@ -125,7 +132,12 @@ namespace Csla.Rules
             foreach (var rule in rules.OrderBy(rule => rule.Priority))
             {
                 var outValues = new Dictionary<IPropertyInfo, object>();
-                rule.Run(new RuleContext(fieldManager, rule, BrokenRules, outValues));
+                if (rule.IsAsync)
+                {
+                    Interlocked.Increment(ref runningAsyncRules);
+                }
+
+                rule.Run(new RuleContext(this, rule, outValues));
                 foreach (var outValue in outValues)
                 {
                     fieldManager.SetValue(outValue.Key, outValue.Value);
@@ -135,18 +147,16 @@ namespace Csla.Rules
 
         private class RuleContext : IRuleContext
         {
-            private readonly FieldDataManager fieldManager;
+            private readonly BusinessRules owner;
             private readonly BusinessRule rule;
-            private readonly BrokenRulesCollection brokenRules;
             private readonly Dictionary<IPropertyInfo, object> outValues;
 
-            public RuleContext(FieldDataManager fieldManager, BusinessRule rule, BrokenRulesCollection brokenRules, Dictionary<IPropertyInfo, object> outValues)
+            public RuleContext(BusinessRules owner, BusinessRule rule, Dictionary<IPropertyInfo, object> outValues)
             {
-                this.fieldManager = fieldManager;
+                this.owner = owner;
                 this.rule = rule;
-                this.brokenRules = brokenRules;
                 this.outValues = outValues;
-                InputPropertyValues = rule.InputProperties.Distinct().ToDictionary(property => property, fieldManager.GetValue);
+                InputPropertyValues = rule.InputProperties.Distinct().ToDictionary(property => property, owner.fieldManager.GetValue);
             }
 
             public Dictionary<IPropertyInfo, object> InputPropertyValues { get; }
@@ -154,12 +164,20 @@ namespace Csla.Rules
             public void AddErrorResult(string description) => AddErrorResult(rule.PrimaryProperty, description);
 
             public void AddErrorResult(IPropertyInfo property, string description) =>
-                brokenRules.Add(new BrokenRule(property.Name, description));
+                owner.BrokenRules.Add(new BrokenRule(property.Name, description));
 
             public void AddOutValue(IPropertyInfo property, object value) => outValues[property] = value;
 
             public void ExecuteRule(BusinessRule innerRule) =>
-                innerRule.Run(new RuleContext(fieldManager, innerRule, brokenRules, outValues));
+                innerRule.Run(new RuleContext(owner, innerRule, outValues));
+
+            public void Complete()
+            {
+                if (rule.IsAsync)
+                {
+                    Interlocked.Decrement(ref owner.runningAsyncRules);
+                }
+            }
         }
     }
 }

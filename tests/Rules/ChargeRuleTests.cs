@@ -111,6 +111,7 @@ namespace FASTER.MotorPool.Common.Tests.Rules
 
             setting.RentalHours = 24;
             Assert.Empty(setting.Validate(nameof(RentalSettingEdit.RentalHours)));
+            Assert.False(setting.IsBusy);
         }
 
         [Theory]

@@ -70,9 +70,11 @@ namespace FASTER.MotorPool.Common.Tests.Rules
         [InlineData(8, 0, "StartAfterEnd")]
         [InlineData(9, 0, "StartAfterEnd")]
         [InlineData(11, 0, null)]
-        public void CompareTimeRuleNeedsAnHourBetweenStartAndEnd(int endHour, int endMinute, string expected)
+        [InlineData(10, 10, "MinDuration", 50)]
+        [InlineData(32, 0, null)]
+        public void CompareTimeRuleNeedsAnHourBetweenStartAndEnd(int endHour, int endMinute, string expected, int startMinute = 0)
         {
-            var broken = Window(Start, Start.Date.AddHours(endHour).AddMinutes(endMinute)).Validate(nameof(SearchWindow.To))
+            var broken = Window(Start.AddMinutes(startMinute), Start.Date.AddHours(endHour).AddMinutes(endMinute)).Validate(nameof(SearchWindow.To))
                 .Where(message => message == "MinDuration" || message == "StartAfterEnd");
 
             Assert.Equal(expected == null ? new string[0] : new[] { expected }, broken);

@@ -44,6 +44,9 @@ namespace FASTER.MotorPool.Common.Tests.Rules
             var driver = new DriverEdit { Phone = "(555) 12_-____" };
             Assert.Equal(new[] { string.Format(StringResource.MinLengthMessage, "Phone", 10) }, driver.Validate(nameof(DriverEdit.Phone)));
 
+            driver.Phone = "(555) 123-456_";
+            Assert.Equal(new[] { string.Format(StringResource.MinLengthMessage, "Phone", 10) }, driver.Validate(nameof(DriverEdit.Phone)));
+
             driver.Phone = "(555) 123-4567";
             Assert.Empty(driver.Validate(nameof(DriverEdit.Phone)));
         }
@@ -66,17 +69,21 @@ namespace FASTER.MotorPool.Common.Tests.Rules
 
             driver.Title = "Mr";
             Assert.Empty(driver.Validate(nameof(DriverEdit.Title)));
+
+            driver.Title = null;
+            Assert.Empty(driver.Validate(nameof(DriverEdit.Title)));
         }
 
         [Fact]
-        public void TrimRuleWithoutAMessageWritesTheTrimmedValueBackAndFailsOnNull()
+        public void TrimRuleWithoutAMessageWritesTheTrimmedValueBackAndKeepsNull()
         {
             var driver = new DriverEdit { Comment = "  late pickup " };
             Assert.Empty(driver.Validate(nameof(DriverEdit.Comment)));
             Assert.Equal("late pickup", driver.Comment);
 
             driver.Comment = null;
-            Assert.Throws<NullReferenceException>(() => driver.Validate());
+            Assert.Empty(driver.Validate(nameof(DriverEdit.Comment)));
+            Assert.Null(driver.Comment);
         }
 
         [Fact]

@@ -103,11 +103,6 @@ namespace FASTER.MotorPool.Common.Tests.Rules
         public static readonly PropertyInfo<string> SignatureProperty = RegisterProperty<string>(p => p.Signature);
         public string Signature { get => ReadProperty(SignatureProperty); set => LoadProperty(SignatureProperty, value); }
 
-        public DriverEdit()
-        {
-            Comment = Title = Reference = string.Empty;
-        }
-
         protected override void AddBusinessRules()
         {
             BusinessRules.AddRule(new CustomRequiredRule(NameProperty, "Driver name", "Enter a name"));
