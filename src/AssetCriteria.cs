@@ -23,7 +23,7 @@ namespace FASTER.MotorPool.Common
         public static readonly PropertyInfo<Nullable<Int32>> HistoryIDProperty = RegisterProperty<Nullable<Int32>>(p => p.HistoryID);
         public Nullable<Int32> HistoryID
         {
-            get { return (Nullable<Int32>)ReadProperty(HistoryIDProperty); }
+            get { return ReadProperty(HistoryIDProperty); }
             set { LoadProperty(HistoryIDProperty, value); }
         }
 

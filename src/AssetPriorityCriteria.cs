@@ -23,14 +23,14 @@ namespace FASTER.MotorPool.Common
         public static readonly PropertyInfo<Nullable<Int32>> LocationAssetPriorityIDProperty = RegisterProperty<Nullable<Int32>>(p => p.LocationAssetPriorityID);
         public Nullable<Int32> LocationAssetPriorityID
         {
-            get { return (Nullable<Int32>)ReadProperty(LocationAssetPriorityIDProperty); }
+            get { return ReadProperty(LocationAssetPriorityIDProperty); }
             set { LoadProperty(LocationAssetPriorityIDProperty, value); }
         }
 
         public static readonly PropertyInfo<Nullable<Int32>> UserIDProperty = RegisterProperty<Nullable<Int32>>(p => p.UserID);
         public Nullable<Int32> UserID
         {
-            get { return (Nullable<Int32>)ReadProperty(UserIDProperty); }
+            get { return ReadProperty(UserIDProperty); }
             set { LoadProperty(UserIDProperty, value); }
         }
 

@@ -26,14 +26,14 @@ namespace FASTER.MotorPool.Common
         {
             // The cast repeats the type the PropertyInfo already carries and has no effect on the
             // value.
-            get { return (Nullable<Int32>)ReadProperty(ReservationIDProperty); }
+            get { return ReadProperty(ReservationIDProperty); }
             set { LoadProperty(ReservationIDProperty, value); }
         }
 
         public static readonly PropertyInfo<Nullable<Int32>> AssetIDProperty = RegisterProperty<Nullable<Int32>>(p => p.AssetID);
         public Nullable<Int32> AssetID
         {
-            get { return (Nullable<Int32>)ReadProperty(AssetIDProperty); }
+            get { return ReadProperty(AssetIDProperty); }
             set { LoadProperty(AssetIDProperty, value); }
         }
 
@@ -51,7 +51,7 @@ namespace FASTER.MotorPool.Common
         public static readonly PropertyInfo<Nullable<Int32>> ReservationStatusIDProperty = RegisterProperty<Nullable<Int32>>(p => p.ReservationStatusID);
         public Nullable<Int32> ReservationStatusID
         {
-            get { return (Nullable<Int32>)ReadProperty(ReservationStatusIDProperty); }
+            get { return ReadProperty(ReservationStatusIDProperty); }
             set { LoadProperty(ReservationStatusIDProperty, value); }
         }
 
@@ -69,14 +69,14 @@ namespace FASTER.MotorPool.Common
         public static readonly PropertyInfo<Nullable<DateTime>> DispatchDateTimeProperty = RegisterProperty<Nullable<DateTime>>(p => p.DispatchDateTime);
         public Nullable<DateTime> DispatchDateTime
         {
-            get { return (Nullable<DateTime>)ReadProperty(DispatchDateTimeProperty); }
+            get { return ReadProperty(DispatchDateTimeProperty); }
             set { LoadProperty(DispatchDateTimeProperty, value); }
         }
 
         public static readonly PropertyInfo<Nullable<DateTime>> ReturnDateTimeProperty = RegisterProperty<Nullable<DateTime>>(p => p.ReturnDateTime);
         public Nullable<DateTime> ReturnDateTime
         {
-            get { return (Nullable<DateTime>)ReadProperty(ReturnDateTimeProperty); }
+            get { return ReadProperty(ReturnDateTimeProperty); }
             set { LoadProperty(ReturnDateTimeProperty, value); }
         }
 
@@ -87,7 +87,7 @@ namespace FASTER.MotorPool.Common
         public static readonly PropertyInfo<Nullable<Int64>> ReservationNumberProperty = RegisterProperty<Nullable<Int64>>(p => p.ReservationNumber);
         public Nullable<Int64> ReservationNumber
         {
-            get { return (Nullable<Int64>)ReadProperty(ReservationNumberProperty); }
+            get { return ReadProperty(ReservationNumberProperty); }
             set { LoadProperty(ReservationNumberProperty, value); }
         }
 
@@ -97,7 +97,7 @@ namespace FASTER.MotorPool.Common
         public static readonly PropertyInfo<Nullable<DateTime>> CheckOutDispatchDateTimeProperty = RegisterProperty<Nullable<DateTime>>(p => p.CheckOutDispatchDateTime);
         public Nullable<DateTime> CheckOutDispatchDateTime
         {
-            get { return (Nullable<DateTime>)ReadProperty(CheckOutDispatchDateTimeProperty); }
+            get { return ReadProperty(CheckOutDispatchDateTimeProperty); }
             set { LoadProperty(CheckOutDispatchDateTimeProperty, value); }
         }
 
