@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using FASTER.MotorPool.Resource;
-using static FASTER.MotorPool.Common.EnumHelper;
 
 namespace FASTER.MotorPool.Common
 {
@@ -529,16 +528,16 @@ namespace FASTER.MotorPool.Common
         {
             try
             {
-                List<string> chargeSource = new List<string>();
+                List<string> durations = new List<string>();
 
                 foreach (var item in EnumToArray(RentalTypeDuration.Minutes))
                 {
-                    if (Convert.ToInt32(item) > Convert.ToInt32(rentalTypes))
+                    if (Convert.ToInt32(item) > rentalTypes)
                         break;
                     else
-                        chargeSource.Add(item.ToString());
+                        durations.Add(item.ToString());
                 }
-                return chargeSource;
+                return durations;
             }
             catch (Exception ex)
             {
@@ -602,7 +601,7 @@ namespace FASTER.MotorPool.Common
         {
             try
             {
-                List<string> chargeSource = new List<string>();
+                List<string> actions = new List<string>();
 
                 foreach (var item in EnumToArray(ReservationMeterReadingAction.Accept_as_Invalid))
                 {
@@ -614,17 +613,17 @@ namespace FASTER.MotorPool.Common
                         // "Override_Comma_Post_as_Valid" becomes "Override, Post as Valid";
                         // "_Comma" must be replaced before the single underscores or the comma
                         // would be lost.
-                        chargeSource.Add(item.ToString().Replace("_Comma", ",").Replace("_", " "));
+                        actions.Add(item.ToString().Replace("_Comma", ",").Replace("_", " "));
                     }
                     else if (errorWarning.Equals(DispatchReservationResource.LessThanAcquiredMessage)
                         || errorWarning.Equals(StringResource.ReadingAlreadyExistOnSameDate)
                         || errorWarning.Equals(StringResource.ReadingMustAfterAcquired))
                     {
                         if (Convert.ToInt32(item) == (int)ReservationMeterReadingAction.Accept_as_Invalid)
-                            chargeSource.Add(item.ToString().Replace("_Comma", ",").Replace("_", " "));
+                            actions.Add(item.ToString().Replace("_Comma", ",").Replace("_", " "));
                     }
                 }
-                return chargeSource;
+                return actions;
             }
             catch (Exception ex)
             {
@@ -642,7 +641,7 @@ namespace FASTER.MotorPool.Common
         public static IList<AddListItem> ListItems(Enum objEnum)
         {
             var enums = EnumToArray(objEnum);
-            IList<AddListItem> ads = new List<AddListItem>();
+            IList<AddListItem> items = new List<AddListItem>();
             foreach (Enum enu in enums)
             {
                 // Convert.ToInt16 throws an OverflowException for a member value outside the
@@ -650,11 +649,11 @@ namespace FASTER.MotorPool.Common
                 // would fail.
                 if (Convert.ToInt16(enu) == -1)
                 {
-                    ads.Add(new AddListItem(enu.ToString(), enu.ToString()));
+                    items.Add(new AddListItem(enu.ToString(), enu.ToString()));
                 }
                 else
                 {
-                    ads.Add(new AddListItem(Convert.ToString(Convert.ToInt16(enu)),
+                    items.Add(new AddListItem(Convert.ToString(Convert.ToInt16(enu)),
                         enu.ToString().Replace("_And_", " & ").Replace("__"," ")));
                 }
             }
@@ -663,13 +662,10 @@ namespace FASTER.MotorPool.Common
             // keep their numeric order.
             if (objEnum.GetType() != typeof(DataPagerEnum))
             {
-                List<AddListItem> sorted1 = new List<AddListItem>();
-                var sorted = ads.ToList().OrderBy(list => list.Text);
-                sorted1.AddRange(sorted);
-                ads = sorted1;
+                items = items.OrderBy(item => item.Text).ToList();
             }
 
-            return ads;
+            return items;
         }
 
         /// <summary>
