@@ -51,8 +51,8 @@ namespace FASTER.MotorPool.Common
 
                             var maxExternalCharge = Convert.ToDecimal(externalCharge);
 
-                            // Only rental type 1 is checked; every other type accepts any charge.
-                            if (rentalTypeValue == 1)
+                            // Only the Hourly rental type is checked; every other type accepts any charge.
+                            if (rentalTypeValue == (int)EnumHelper.RentalTypes.Hourly)
                             {
                                 if (rentalChargeNumber <= decimal.Zero)
                                 {

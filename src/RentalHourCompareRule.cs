@@ -57,10 +57,10 @@ namespace FASTER.MotorPool.Common
                                     {
                                         context.AddErrorResult(string.Format(StringResource.MinRentalHoursMessage, StringResource.HourlyRentalHour, 1));
                                     }
-                                    else if (requiredHour > 1)
+                                    else if (requiredHour > (int)EnumHelper.MaximumOperationalHour.Hourly)
                                     {
                                         // Hourly rentals allow exactly 1 hour.
-                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.HourlyRentalHour, 1));
+                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.HourlyRentalHour, (int)EnumHelper.MaximumOperationalHour.Hourly));
                                     }
 
                                     break;
@@ -69,10 +69,10 @@ namespace FASTER.MotorPool.Common
                                     {
                                         context.AddErrorResult(string.Format(StringResource.MinRentalHoursMessage, StringResource.DailyRentalHour, 1));
                                     }
-                                    else if (requiredHour > 24)
+                                    else if (requiredHour > (int)EnumHelper.MaximumOperationalHour.Daily)
                                     {
                                         // Daily allows 1 to 24 hours.
-                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.DailyRentalHour, 24));
+                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.DailyRentalHour, (int)EnumHelper.MaximumOperationalHour.Daily));
                                     }
 
                                     break;
@@ -81,10 +81,10 @@ namespace FASTER.MotorPool.Common
                                     {
                                         context.AddErrorResult(string.Format(StringResource.MinRentalHoursMessage, StringResource.WeeklyRentalHour, 1));
                                     }
-                                    else if (requiredHour > 168)
+                                    else if (requiredHour > (int)EnumHelper.MaximumOperationalHour.Weekly)
                                     {
                                         // Weekly allows up to 168 hours, 7 x 24.
-                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.WeeklyRentalHour, 168));
+                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.WeeklyRentalHour, (int)EnumHelper.MaximumOperationalHour.Weekly));
                                     }
 
                                     break;
@@ -93,10 +93,10 @@ namespace FASTER.MotorPool.Common
                                     {
                                         context.AddErrorResult(string.Format(StringResource.MinRentalHoursMessage, StringResource.MonthlyRentalHour, 1));
                                     }
-                                    else if (requiredHour > 720)
+                                    else if (requiredHour > (int)EnumHelper.MaximumOperationalHour.Monthly)
                                     {
                                         // Monthly allows up to 720 hours, 30 x 24.
-                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.MonthlyRentalHour, 720));
+                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.MonthlyRentalHour, (int)EnumHelper.MaximumOperationalHour.Monthly));
                                     }
                                 
                                     break;
@@ -105,10 +105,10 @@ namespace FASTER.MotorPool.Common
                                     {
                                         context.AddErrorResult(string.Format(StringResource.MinRentalHoursMessage, StringResource.AnnualRentalHour, 1));
                                     }
-                                    else if (requiredHour > 8760)
+                                    else if (requiredHour > (int)EnumHelper.MaximumOperationalHour.Yearly)
                                     {
                                         // Yearly allows up to 8760 hours, 365 x 24.
-                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.AnnualRentalHour, 8760));
+                                        context.AddErrorResult(string.Format(StringResource.MaxHourForRentalTypeMessage, StringResource.AnnualRentalHour, (int)EnumHelper.MaximumOperationalHour.Yearly));
                                     }
 
                                     break;
