@@ -53,10 +53,10 @@ namespace FASTER.MotorPool.Common
                                 // still required.
                                 if (icon != null)
                                 {
-                                    decimal min = new decimal(0);
+                                    decimal min = decimal.Zero;
                                     // The dollar limit 99999.99 is inclusive; 100000 fails.
-                                    decimal maxDollar = new decimal(99999.99);
-                                    decimal maxPercent = new decimal(100);
+                                    decimal maxDollar = 99999.99m;
+                                    decimal maxPercent = 100m;
 
                                     // Any unit other than "$" is treated as a percent limited to 0
                                     // exclusive through 100 inclusive.
@@ -142,9 +142,9 @@ namespace FASTER.MotorPool.Common
                         {
                             if (rate != null)
                             {
-                                decimal min = new decimal(0);
+                                decimal min = decimal.Zero;
                                 // The 999 limit is inclusive.
-                                decimal max = new decimal(999d);
+                                decimal max = 999m;
 
                                 var rateValue = Convert.ToDecimal(rate);
 
