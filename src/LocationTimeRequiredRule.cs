@@ -39,7 +39,7 @@ namespace FASTER.MotorPool.Common
                     // The cast expects a bool or null; a null flag skips the check.
                     var primaryValue = (bool?)context.InputPropertyValues[this.InputProperties[0]];
                     var secondaryValue = context.InputPropertyValues[this.InputProperties[1]];
-                    var thirdProperty = context.InputPropertyValues[this.InputProperties[2]];
+                    var thirdValue = context.InputPropertyValues[this.InputProperties[2]];
                     if (primaryValue.HasValue)
                     {
                         // Only a true flag requires both times; each missing time gets its own
@@ -51,7 +51,7 @@ namespace FASTER.MotorPool.Common
                                 context.AddErrorResult(this.InputProperties[1], $"{StringResource.StartTime} {StringResource.Required}");
                             }
 
-                            if (thirdProperty == null)
+                            if (thirdValue == null)
                             {
                                 context.AddErrorResult(this.InputProperties[2], $"{StringResource.EndTime} {StringResource.Required}");
                             }
