@@ -51,7 +51,7 @@ namespace FASTER.MotorPool.Common
                     var fieldValue = Convert.ToString(value);
                     if (!string.IsNullOrEmpty(fieldValue))
                     {
-                        string str = string.Empty;
+                        string bodyText = string.Empty;
                         int bodyStart = fieldValue.IndexOf("<body>");
                         int bodyEnd = fieldValue.IndexOf("</body>");
                         // Only the text between the body tags, tags included, is measured; without
@@ -60,14 +60,14 @@ namespace FASTER.MotorPool.Common
                         {
                             // Adding 7 covers the length of the closing body tag so it is kept in
                             // the substring.
-                            str = fieldValue.Substring(bodyStart, (bodyEnd - bodyStart) + 7);
+                            bodyText = fieldValue.Substring(bodyStart, (bodyEnd - bodyStart) + 7);
                         }
 
-                        Regex reg = new Regex("<[^>]*>");
+                        Regex tagPattern = new Regex("<[^>]*>");
                         // Tags and non-breaking space entities are removed and trailing whitespace
                         // trimmed before the length is counted.
-                        str = reg.Replace(str, string.Empty).Replace("&nbsp;", string.Empty).TrimEnd();
-                        if (str.Length > this.MaxLengthLimit)
+                        bodyText = tagPattern.Replace(bodyText, string.Empty).Replace("&nbsp;", string.Empty).TrimEnd();
+                        if (bodyText.Length > this.MaxLengthLimit)
                         {
                             context.AddErrorResult(string.Format(StringResource.MaxLengthMessage, this.StringToDisplay, this.MaxLengthLimit));
                         }
